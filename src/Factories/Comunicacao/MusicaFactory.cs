@@ -1,0 +1,10 @@
+namespace Framework.Factories.Comunicacao
+{
+    public class MusicaFactory
+    {
+        public MusicaFactory()
+        {
+            
+        }
+    }
+}
