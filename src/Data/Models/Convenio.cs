@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Data.Models
+{
+    public class Convenio
+    {
+        [Key]
+        public int Convenio_ID { get; set; }
+        public string Nome { get; set; }
+        public string Url { get; set; }
+        public bool? Ativo { get; set; }
+        public bool? Excluido { get; set; }
+    }
+}
