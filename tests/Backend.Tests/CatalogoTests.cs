@@ -50,10 +50,10 @@ namespace Backend.Tests
         {
             var marca = Marca();
             var moveis = new Categoria { Url = marca };
-            var naHome = new ProdutoFactory().SaveOrUpdate(new Produto { Nome = "Sofá " + marca, Habilitado = true, Categoria = moveis });
-            var desabilitado = new ProdutoFactory().SaveOrUpdate(new Produto { Nome = "Banco " + marca, Habilitado = false });
             var fabrica = new ProdutoFactory();
-            var excluido = fabrica.SaveOrUpdate(new Produto { Nome = "Mesa " + marca, Habilitado = true });
+            var naHome = fabrica.SaveOrUpdate(new Produto { Nome = "Sofá " + marca, Habilitado = true, Categoria = moveis });
+            var desabilitado = new ProdutoFactory().SaveOrUpdate(new Produto { Nome = "Banco " + marca, Habilitado = false });
+            var excluido = fabrica.SaveOrUpdate(new Produto { Nome = "Mesa " + marca, Habilitado = true, Categoria = moveis });
             fabrica.DeleteObj(excluido.Produto_ID);
 
             Assert.Equal(new[] { naHome.Produto_ID }, new ProdutoFactory().GetCategoria(marca).Select(p => p.Produto_ID));

@@ -18,7 +18,7 @@ namespace Framework.Factories.Catalogo
 
         public IEnumerable<Produto> GetCategoria(string categoria)
         {
-            return this.Context.Produto.Where(a => a.Categoria.Url == categoria).ToList();
+            return this.Context.Produto.Where(a => a.Excluido != true && a.Categoria.Url == categoria).ToList();
 
         }
 
