@@ -42,9 +42,7 @@ namespace Framework.Factories.CMS
 
         public Boolean ClienteVinculadoEventos(int Cliente_ID, int Evento_ID)
         {
-            var gl = Context.ClienteEvento.Where(x => x.ClienteID == Cliente_ID && x.EventoID == Evento_ID).FirstOrDefault();
-
-            return gl != null ? true : false;
+            return Context.ClienteEvento.Where(x => x.ClienteID == Cliente_ID && x.EventoID == Evento_ID).FirstOrDefault() != null;
         }
     }
 }

@@ -76,8 +76,7 @@ namespace Framework.Factories.CMS
 
         public bool EventIsRestricted(string url)
         {
-            var x = Context.Evento.Where(a => a.Url == url && a.Restrito == true).FirstOrDefault();
-            return x != null ? true : false;
+            return Context.Evento.Where(a => a.Url == url && a.Restrito == true).FirstOrDefault() != null;
         }
 
     }

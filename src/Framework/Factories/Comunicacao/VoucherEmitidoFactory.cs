@@ -48,14 +48,12 @@ namespace Framework.Factories.Comunicacao
 
         public List<VoucherEmitido> GetObj(int Voucher_ID, int Cliente_ID)
         {
-            var x = Context.VoucherEmitido.Where(a => a.Voucher_ID == Voucher_ID && a.ClienteUsuario_ID == Cliente_ID).ToList();
-            return x;
+            return Context.VoucherEmitido.Where(a => a.Voucher_ID == Voucher_ID && a.ClienteUsuario_ID == Cliente_ID).ToList();
         }
 
         public VoucherEmitido GetObjByCode(string codigo)
         {
-            var x = Context.VoucherEmitido.Where(a => a.Codigo.Equals(codigo)).FirstOrDefault();
-            return x;
+            return Context.VoucherEmitido.Where(a => a.Codigo.Equals(codigo)).FirstOrDefault();
         }
     }
 }
