@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    // The steps every "records" job shares, each through a new factory as the site makes one:
+    // The steps every factory's records test shares, each through a new factory as the site makes one:
     // two new records saved and read back, the first changed and saved again, the second deleted.
     internal static class Registros
     {
